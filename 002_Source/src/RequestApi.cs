@@ -2,7 +2,7 @@ using System;
 using System.Net;
 using RestSharp;
 using RestSharp.Authenticators;
-using RestSharp.Deserializers;
+using RestSharp.Serialization.Json;
 
 namespace Source
 {
