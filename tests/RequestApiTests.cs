@@ -86,5 +86,16 @@ namespace Tests
             Assert.Equal(success, response.success);
             Assert.Equal("from the service", response.message);
         }
+
+        [Fact]
+        public void ExecuteNonResult_fails_with_the_cause_when_the_service_is_unreachable()
+        {
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + FreePort() + "/");
+
+            ApiResponse response = new RequestApi("acct", "key").ExecuteNonResult(new RestRequest("samples", Method.POST));
+
+            Assert.False(response.success);
+            Assert.NotEmpty(response.message);
+        }
     }
 }

@@ -42,7 +42,15 @@ namespace Source
             client.Authenticator = new HttpBasicAuthenticator(_accountSid, _secretKey);
             var response = client.Execute(request);
             var deserializer = new JsonDeserializer();
-            result = deserializer.Deserialize<ApiResponse>(response);
+            try
+            {
+                result = deserializer.Deserialize<ApiResponse>(response) ?? result;
+            }
+            catch (Exception)
+            {
+                // No reply, or one that is not JSON: the message is the transport error, if there was one.
+                result.message = response.ErrorMessage;
+            }
             if (response.StatusCode == HttpStatusCode.OK)
                 result.success = true;
             else
