@@ -28,8 +28,7 @@ namespace Source
             if (response.ErrorException != null)
             {
                 const string message = "Error retrieving response.  Check inner details for more info.";
-                var dataException = new ApplicationException(message, response.ErrorException);
-                throw dataException;
+                throw new ApplicationException(message, response.ErrorException);
             }
             return response.Data;
         }
